@@ -59,6 +59,8 @@ namespace Vikings_Warrior
         recipe?.m_item != null &&
         BlockedPrefabs.Contains(recipe.m_item.gameObject.name);
 
+    internal static bool IsBlocked(string prefabName) => BlockedPrefabs.Contains(prefabName);
+
     [HarmonyPatch(typeof(Player), nameof(Player.GetAvailableRecipes))]
     private static class Player_GetAvailableRecipes_BlockArmors
     {
