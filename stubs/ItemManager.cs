@@ -77,8 +77,9 @@ namespace ItemManager
         private void UpdateCraftConfig()
         {
             ObjectDB objectDB = ObjectDB.instance!;
-            IEnumerable<string> itemNames = RequiredItems.Requirements.Concat(RequiredUpgradeItems.Requirements).Select(requirement => requirement.ItemName).Distinct();
-            foreach (Recipe recipe in objectDB.m_recipes.Where(recipe => recipe.m_item == Prefab.GetComponent<ItemDrop>()))
+            ItemDrop? itemDrop = Prefab.GetComponent<ItemDrop>();
+            string[] itemNames = RequiredItems.Requirements.Concat(RequiredUpgradeItems.Requirements).Select(requirement => requirement.ItemName).Distinct().ToArray();
+            foreach (Recipe recipe in objectDB.m_recipes.Where(recipe => recipe.m_item == itemDrop))
                 recipe.m_resources = itemNames
                     .Select(itemName => new Piece.Requirement { m_resItem = objectDB.GetItemPrefab(itemName)?.GetComponent<ItemDrop>(), m_amount = RequiredItems.AmountOf(itemName), m_amountPerLevel = RequiredUpgradeItems.AmountOf(itemName) })
                     .Where(requirement => requirement.m_resItem != null)
