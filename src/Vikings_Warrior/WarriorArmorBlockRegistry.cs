@@ -59,6 +59,9 @@ namespace Vikings_Warrior
         recipe?.m_item != null &&
         BlockedPrefabs.Contains(recipe.m_item.gameObject.name);
 
+    /// <summary>
+    /// The same exact match for a prefab name that the caller has already read from a recipe's item.
+    /// </summary>
     internal static bool IsBlocked(string prefabName) => BlockedPrefabs.Contains(prefabName);
 
     [HarmonyPatch(typeof(Player), nameof(Player.GetAvailableRecipes))]
