@@ -14,7 +14,7 @@ using static ItemManager.CraftingTable;
 
 namespace Vikings_Warrior
 {
-    [BepInPlugin("caldebex.Vikings_Warrior", ModName, ModVersion)]
+    [BepInPlugin(ModGUID, ModName, ModVersion)]
     public class Vikings_WarriorPlugin : BaseUnityPlugin
     {
         internal static ConfigEntry<bool> CE_BlockConfiguredArmors = null!;
