@@ -47,7 +47,7 @@ namespace Vikings_Warrior
             Localizer.Load();
             if (_bootstrapped) return;
             _bootstrapped = true;
-            bool freeze = Config.SaveOnConfigSet;
+            bool saveOnSet = Config.SaveOnConfigSet;
             // Saving is turned off while entries are bound so the file is written once at the end
             // instead of once per entry.
             Config.SaveOnConfigSet = false;
@@ -62,7 +62,7 @@ namespace Vikings_Warrior
             finally
             {
                 // The previous save setting is restored even if registration or patching throws.
-                Config.SaveOnConfigSet = freeze;
+                Config.SaveOnConfigSet = saveOnSet;
             }
             Config.Save();
 
