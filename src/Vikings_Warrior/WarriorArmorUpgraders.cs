@@ -73,13 +73,13 @@ namespace Vikings_Warrior
                 foreach (Recipe recipe in objectDB.m_recipes)
                 {
                     if (recipe.m_item != armorItemDrop) continue;
-                    List<Piece.Requirement> list = new(recipe.m_resources);
+                    List<Piece.Requirement> requirements = new(recipe.m_resources);
                     // Dropping every existing upgrader entry first keeps repeated calls from both
                     // postfixes from stacking. Each matching recipe always ends with exactly one
                     // upgrader entry.
-                    list.RemoveAll((Piece.Requirement requirement) => requirement.m_upgraderResource);
+                    requirements.RemoveAll(requirement => requirement.m_upgraderResource);
                     // One upgrader item, with no per-level amount.
-                    list.Add(new Piece.Requirement
+                    requirements.Add(new Piece.Requirement
                     {
                         m_resItem = upgraderDrop,
                         m_amount = 1,
@@ -87,7 +87,7 @@ namespace Vikings_Warrior
                         m_upgraderResource = true
                     });
                     // The whole array is replaced, not edited in place.
-                    recipe.m_resources = list.ToArray();
+                    recipe.m_resources = requirements.ToArray();
                 }
             }
 
