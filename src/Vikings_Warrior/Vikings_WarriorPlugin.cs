@@ -132,7 +132,7 @@ namespace Vikings_Warrior
                 };
                 _configWatcher.Changed += OnConfigFileChanged;
                 _configWatcher.Created += OnConfigFileChanged;
-                _configWatcher.Renamed += (sender, args) => OnConfigFileChanged(sender, args);
+                _configWatcher.Renamed += OnConfigFileChanged;
                 _configWatcher.Error += (_, args) => Logger.LogWarning($"Configuration watcher failed: {args.GetException()}");
                 // This is set before raising is enabled so the first event is not dropped.
                 _watcherReady = true;
